@@ -1,0 +1,23 @@
+using UnityEngine;
+using UnityEngine.UI;
+public class ShowLevelNumber : MonoBehaviour
+{
+    public Text levelnumber;
+    public static ShowLevelNumber instance;
+
+    public ShowLevelNumber()
+    {
+    }
+    // Start is called before the first frame update
+    void Start()
+    {
+        instance = this;
+        levelnumber.enabled = false;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+}

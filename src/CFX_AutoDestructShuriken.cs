@@ -1,6 +1,6 @@
 /*
- * Polls the particle system every half second and, unless OnlyDeactivate is set, destroys the
- * object once it and its child systems are no longer alive.
+ * Polls the particle system every half second and destroys the object once it and its child
+ * systems are no longer alive; with OnlyDeactivate set it deactivates the object instead.
  */
 using System.Collections;
 using UnityEngine;
@@ -18,6 +18,7 @@ public class CFX_AutoDestructShuriken : MonoBehaviour {
 			yield return new WaitForSeconds(0.5f);
 			if (!GetComponent<ParticleSystem>().IsAlive(true)) {
 				if (OnlyDeactivate) {
+					gameObject.SetActive(false);
 				} else {
 					GameObject.Destroy(gameObject);
 				}

@@ -24,14 +24,14 @@ public class CameraResolutionScript : MonoBehaviour {
 			camview.fieldOfView = 45f;
 			enviorment.transform.position = new Vector3(enviorment.transform.position.x, 1.51f,enviorment.transform.position.z);
 		}
-		if (Reso <= 0.59f && Reso >= 0.55f)  // for android devices
+		if (Reso < 0.59f && Reso >= 0.55f)  // for android devices
 		{
 			Debug.Log("Android device ");
 			camview.fieldOfView = 62f;
 			transform.position = new Vector3(0f,0f,6.506f);
 		}
-		// At exactly 0.59 both this block and the previous one run, and this block's 51 degrees
-		// wins. Ratios outside all three bands keep the scene's own camera and positions.
+		// Exactly 0.59 belongs to this block alone. Ratios outside all three bands keep the
+		// scene's own camera and positions.
 		if (Reso <= 0.63f && Reso >= 0.59f)  // for android devices
 		{
 			Debug.Log("samsung tab");

@@ -19,6 +19,7 @@ public class CokeHandler : MonoBehaviour
         GameEventManager.extraCansDestroy += extraCansDestroy;
 
         levelManager2 = GameObject.Find("GameManager").GetComponent("LevelManager2") as LevelManager2;
+        levelManager2._numberOFCans++;
     }
 
     // Update is called once per frame

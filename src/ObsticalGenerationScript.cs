@@ -17,7 +17,7 @@ public class ObsticalGenerationScript : MonoBehaviour {
 
         for (int i = 1;  i <= 2;  i++)
         {
-            if (i == PlayerPrefs.GetInt("Level"))
+            if (i == PlayerPrefs.GetInt("Levels"))
             {
                 Instantiate(Obstacal[i-1], temp, Quaternion.identity);
             }

@@ -43,7 +43,7 @@ public class Scrolling : ScrollAndPaging
           {
                
                // Items LevelArea1 through LevelArea6 each close the screen manager first and then
-               // load the LevelArea1 screen. Any other item name matches no branch, so nothing
+               // load their own LevelArea screen. Any other item name matches no branch, so nothing
                // happens.
                if(item.name=="LevelArea1")
                {
@@ -56,21 +56,21 @@ public class Scrolling : ScrollAndPaging
                {
                    Debug.Log("LevelArea2");
                    _screenManager.closeScreenManager();
-                   _screenManagerObj.GetComponent<ScreenManager>().LoadScreen("LevelArea1");
+                   _screenManagerObj.GetComponent<ScreenManager>().LoadScreen("LevelArea2");
                    
                }
                else if(item.name=="LevelArea3")
                {
                    Debug.Log("LevelArea3");
                    _screenManager.closeScreenManager();
-                   _screenManagerObj.GetComponent<ScreenManager>().LoadScreen("LevelArea1");
+                   _screenManagerObj.GetComponent<ScreenManager>().LoadScreen("LevelArea3");
                    
                }
                else if(item.name=="LevelArea4")
                {
                    Debug.Log("LevelArea4");
                    _screenManager.closeScreenManager();
-                   _screenManagerObj.GetComponent<ScreenManager>().LoadScreen("LevelArea1");
+                   _screenManagerObj.GetComponent<ScreenManager>().LoadScreen("LevelArea4");
                    
                }
                
@@ -78,14 +78,14 @@ public class Scrolling : ScrollAndPaging
                {
                    Debug.Log("LevelArea5");
                    _screenManager.closeScreenManager();
-                   _screenManagerObj.GetComponent<ScreenManager>().LoadScreen("LevelArea1");
+                   _screenManagerObj.GetComponent<ScreenManager>().LoadScreen("LevelArea5");
                    
                }
                else if(item.name=="LevelArea6")
                {
                    Debug.Log("LevelArea6");
                    _screenManager.closeScreenManager();
-                   _screenManagerObj.GetComponent<ScreenManager>().LoadScreen("LevelArea1");
+                   _screenManagerObj.GetComponent<ScreenManager>().LoadScreen("LevelArea6");
                    
                }
           }

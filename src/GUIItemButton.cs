@@ -1,0 +1,6 @@
+using UnityEngine;
+
+// The button form of a GUIItem.
+public class GUIItemButton : GUIItem
+{
+}

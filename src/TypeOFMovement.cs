@@ -1,0 +1,1 @@
+public enum TypeOFMovement{vertical,horizontal}

@@ -1,0 +1,2 @@
+// The obstacle's move direction is eMoveType (ObstacleMove.cs).
+global using _obsMoveDir = eMoveType;

@@ -4,10 +4,12 @@
  * what is on screen. Debug.Log lines and the platform stand-in's requests go to the same output.
  */
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using UnityEngine;
 using UnityEngine.UI;
@@ -27,6 +29,7 @@ public class Player
 
 	public void Start(string prefsFile)
 	{
+		ReloadStatics();
 		EngineHost.Reset();
 		EngineHost.Log = mOutput.WriteLine;
 		if (prefsFile != null)
@@ -36,6 +39,33 @@ public class Player
 		EngineHost.Scenes.Add(Scenes.Loading);
 		EngineHost.Scenes.Add(Scenes.Game);
 		EngineHost.LoadScene(0);
+	}
+
+	// A new launch, as Unity's domain reload makes one: the game's static fields (instances, flags,
+	// event handlers of the last run's objects) back to the values they had before its first run,
+	// collections new and empty. Readonly statics (the platform stand-in's Instance) stay.
+	static Dictionary<FieldInfo, object> firstValues;
+
+	static void ReloadStatics()
+	{
+		if (firstValues == null)
+		{
+			firstValues = new Dictionary<FieldInfo, object>();
+			foreach (Type type in typeof(GameManager).Assembly.GetTypes().Where(t => !t.ContainsGenericParameters))
+			{
+				foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+				{
+					if (!field.IsLiteral && !field.IsInitOnly)
+					{
+						firstValues[field] = field.GetValue(null);
+					}
+				}
+			}
+		}
+		foreach (KeyValuePair<FieldInfo, object> first in firstValues)
+		{
+			first.Key.SetValue(null, first.Value is ICollection ? Activator.CreateInstance(first.Value.GetType()) : first.Value);
+		}
 	}
 
 	public bool Run(string command)
@@ -50,7 +80,7 @@ public class Player
 			switch (word[0])
 			{
 			case "click":
-				GameObject target = Active(word[1]);
+				GameObject target = Active(string.Join(" ", word, 1, word.Length - 1));
 				if (target != null)
 				{
 					EngineHost.Click(target);
@@ -117,25 +147,13 @@ public class Player
 	{
 		foreach (GameObject go in EngineHost.Objects)
 		{
-			if (go.name == name && Shown(go))
+			if (go.name == name && go.activeInHierarchy)
 			{
 				return go;
 			}
 		}
 		mOutput.WriteLine("no active object named " + name);
 		return null;
-	}
-
-	static bool Shown(GameObject go)
-	{
-		for (Transform t = go.transform; t != null; t = t.parent)
-		{
-			if (!t.gameObject.activeSelf)
-			{
-				return false;
-			}
-		}
-		return true;
 	}
 
 	// The screens of every ScreenManager, the active uGUI pages of the Canvas and the bodies in play

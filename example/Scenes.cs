@@ -40,15 +40,15 @@ public static class Scenes
 		game._tutorialPref.AddComponent<Destroy>()._fDelay = 2f;
 		EngineHost.Prefab(game._tutorialPref);
 		game._popupSubScrManager = PopUps();
-		Pages(game);
+		GameObject canvas = Pages(game);
 
 		GameObject screens = Obj("ScreenManager");
 		ScreenManager screenManager = screens.AddComponent<ScreenManager>();
 		screenManager.defaultScreen = "LoadingScreen";
-		screenManager._screens = Screens(game);
+		screenManager._screens = Screens();
 		levels._screenManagerObj = screens;
 
-		GameObject number = Obj("ShowLevelNumber", GameObject.Find("Canvas"));
+		GameObject number = Obj("ShowLevelNumber", canvas);
 		number.AddComponent<ShowLevelNumber>().levelnumber = number.AddComponent<Text>();
 
 		GameObject camera = Obj("Main Camera");
@@ -64,7 +64,7 @@ public static class Scenes
 		floor.AddComponent<BoxCollider>();
 	}
 
-	// A level: its prefab of cans, each can counted in, thrown at and knocked down by itself.
+	// A level: the prefab of its cans (CokeHandler counts each in and takes it down when hit).
 	static Level LevelOf(int index)
 	{
 		GameObject cans = Obj("Cans" + (index + 1));
@@ -108,8 +108,9 @@ public static class Scenes
 		return EngineHost.Prefab(popups);
 	}
 
-	// The uGUI pages: the two out-of-balls pages, the shop, the store and the information page.
-	static void Pages(GameManager game)
+	// The uGUI pages under the Canvas: the two out-of-balls pages, the shop, the information page
+	// and the store, with their buttons wired to the scripts' public methods.
+	static GameObject Pages(GameManager game)
 	{
 		GameObject canvas = Obj("Canvas");
 		game.WatchVideoPage = Obj("WatchVideoPage", canvas);
@@ -142,6 +143,7 @@ public static class Scenes
 		Button(game.ShopPage1, "StoreVideoButton", store.VideoButtonClicked);
 		Packs(game.ShopPage1, store.OnClickBuyButton);
 		game.ShopPage1.SetActive(false);
+		return canvas;
 	}
 
 	static void Packs(GameObject page, UnityAction<GameObject> buy)
@@ -172,7 +174,7 @@ public static class Scenes
 	}
 
 	// The screen prefabs that src/ loads by name.
-	static GameObject[] Screens(GameManager game)
+	static GameObject[] Screens()
 	{
 		List<GameObject> screens = new List<GameObject>();
 

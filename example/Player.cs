@@ -4,12 +4,10 @@
  * what is on screen. Debug.Log lines and the platform stand-in's requests go to the same output.
  */
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using UnityEngine;
 using UnityEngine.UI;
@@ -29,7 +27,6 @@ public class Player
 
 	public void Start(string prefsFile)
 	{
-		ReloadStatics();
 		EngineHost.Reset();
 		EngineHost.Log = mOutput.WriteLine;
 		if (prefsFile != null)
@@ -39,33 +36,6 @@ public class Player
 		EngineHost.Scenes.Add(Scenes.Loading);
 		EngineHost.Scenes.Add(Scenes.Game);
 		EngineHost.LoadScene(0);
-	}
-
-	// A new launch, as Unity's domain reload makes one: the game's static fields (instances, flags,
-	// event handlers of the last run's objects) back to the values they had before its first run,
-	// collections new and empty. Readonly statics (the platform stand-in's Instance) stay.
-	static Dictionary<FieldInfo, object> firstValues;
-
-	static void ReloadStatics()
-	{
-		if (firstValues == null)
-		{
-			firstValues = new Dictionary<FieldInfo, object>();
-			foreach (Type type in typeof(GameManager).Assembly.GetTypes().Where(t => !t.ContainsGenericParameters))
-			{
-				foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-				{
-					if (!field.IsLiteral && !field.IsInitOnly)
-					{
-						firstValues[field] = field.GetValue(null);
-					}
-				}
-			}
-		}
-		foreach (KeyValuePair<FieldInfo, object> first in firstValues)
-		{
-			first.Key.SetValue(null, first.Value is ICollection ? Activator.CreateInstance(first.Value.GetType()) : first.Value);
-		}
 	}
 
 	public bool Run(string command)

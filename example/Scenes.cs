@@ -146,7 +146,7 @@ public static class Scenes
 		return canvas;
 	}
 
-	static void Packs(GameObject page, UnityAction<GameObject> buy)
+	static void Packs(GameObject page, System.Action<GameObject> buy)
 	{
 		for (int i = 1; i <= 3; i++)
 		{

@@ -145,7 +145,10 @@ public class JobTests : GameTest
         Play(Throw, "hit Can1 Ball(Clone)");
         Assert.Equal("100", Text(Shown(), "ScoreText"));
         Assert.False(Has(Shown(), "Can1"));
-        Play("hit Can2 Baseplane", "hit Can3 Baseplane");
+        EngineHost.Collide(GameObject.Find("Can2"), GameObject.Find("Baseplane"));
+        EngineHost.Frame(1f / 60);
+        Assert.NotNull(GameObject.Find("PopUpScreenManager(Clone)/ScorePopUPs"));
+        Play("hit Can3 Baseplane");
         string finish = Block(Shown(), "LevelFinishScreen");
         Assert.Equal(3, Stars(finish));
         Assert.True(Has(finish, "NextLevel"));

@@ -51,7 +51,7 @@ public class SceneTests : GameTest
             prefab = EngineHost.Prefab(Obj("PopUps"));
             prefab.AddComponent<ScreenManager>()._screens = new[] { Screen<PopUpItemManager>("ScorePopUPs"), Screen<PopUpItemManager>("LevelUPPopUp") }.Select(EngineHost.Prefab).ToArray();
         });
-        GameObject popup = Object.Instantiate(prefab);
+        GameObject popup = Object.Instantiate(prefab, new Vector3(), Quaternion.identity);
         popup.GetComponent<ScreenManager>().defaultScreen = "LevelUPPopUp";
         EngineHost.Run(0.1f);
         Assert.Equal("LevelUPPopUp", popup.transform.GetChild(0).name);

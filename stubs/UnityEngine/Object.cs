@@ -35,7 +35,6 @@ namespace UnityEngine
                 EngineHost.ScheduleDestroy(obj, t);
         }
 
-        public static T Instantiate<T>(T original) where T : Object => EngineHost.Clone(original, null, null);
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object => EngineHost.Clone(original, position, rotation);
         public static T Instantiate<T>(T original, Transform parent) where T : Object => EngineHost.Clone(original, null, null, parent);
         internal Object ShallowCopy() => (Object)MemberwiseClone();
@@ -189,7 +188,6 @@ namespace UnityEngine
             }
         }
 
-        public bool isActiveAndEnabled => isEnabled && gameObject.activeInHierarchy;
         internal void SetEnabledRaw(bool value) => isEnabled = value;
     }
 
@@ -227,50 +225,35 @@ namespace UnityEngine
     public sealed class Coroutine
     {
         internal readonly MonoBehaviour owner;
-        readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
+        readonly IEnumerator routine;
         int frame;
         double until;
-        Coroutine waitFor;
         internal bool done;
 
         internal Coroutine(MonoBehaviour owner, IEnumerator routine)
         {
             this.owner = owner;
-            if (routine != null)
-                stack.Push(routine);
+            this.routine = routine;
         }
 
-        internal bool Ready => Time.frameCount > frame && Time.now >= until - EngineHost.Epsilon && (waitFor == null || waitFor.done);
+        internal bool Ready => Time.frameCount > frame && Time.now >= until - EngineHost.Epsilon;
 
+        // Runs to the next yield: null waits a frame, WaitForSeconds that long in scaled time.
         internal void Step()
         {
-            while (stack.Count > 0)
+            try
             {
-                IEnumerator top = stack.Peek();
-                bool moved;
-                try { moved = top.MoveNext(); }
-                catch (Exception e)
+                if (routine != null && routine.MoveNext())
                 {
-                    EngineHost.LogException(e);
-                    break;
+                    frame = Time.frameCount;
+                    until = routine.Current is WaitForSeconds w ? Time.now + w.seconds : double.MinValue;
+                    return;
                 }
-                if (!moved)
-                {
-                    stack.Pop();
-                    continue;
-                }
-                object current = top.Current;
-                if (current is IEnumerator nested)
-                {
-                    stack.Push(nested);
-                    continue;
-                }
-                frame = Time.frameCount;
-                until = current is WaitForSeconds w ? Time.now + w.seconds : double.MinValue;
-                waitFor = current as Coroutine;
-                return;
             }
-            stack.Clear();
+            catch (Exception e)
+            {
+                EngineHost.LogException(e);
+            }
             done = true;
         }
     }

@@ -62,7 +62,7 @@ namespace UnityEngine
                 if (!go.prefab && go.transform.parent == null)
                     Kill(go);
             if (index < 0 || index >= Scenes.Count)
-                Debug.Log("Scene " + index + " couldn't be loaded: it is not in the host's scenes.");
+                Debug.Log("The host has no scene " + index + ": the old scene was cleared and nothing was built.");
             else
                 Build(Scenes[index]);
         }
@@ -132,7 +132,6 @@ namespace UnityEngine
 
         public static void PressKey(KeyCode key) => Input.PressKey(key);
         public static void Mouse(Vector3 position, bool held) => Input.SetMouse(position, held);
-        public static void Touches(params Touch[] touches) => Input.SetTouches(touches);
 
         public static void Click(GameObject go)
         {
@@ -251,7 +250,7 @@ namespace UnityEngine
         {
             MethodInfo m = FindMethod(owner.GetType(), methodName);
             if (m == null || m.GetParameters().Length > 0)
-                Debug.Log("Trying to Invoke method: " + owner.GetType().Name + "." + methodName + " couldn't be called.");
+                Debug.Log(owner.GetType().Name + " has no method " + methodName + " without parameters: nothing was invoked.");
             else
                 invokes.Add(new Invocation { owner = owner, method = m, due = Time.now + time, repeat = repeatRate });
         }
@@ -298,16 +297,9 @@ namespace UnityEngine
         }
 
         // Instantiate: the whole tree with its components; each public field is copied, and references to
-        // the original's own objects (single, in arrays, in lists, button listeners) point at their clones.
-        internal static T Clone<T>(T original, Vector3? position, Quaternion? rotation, Transform parent = null) where T : Object
+        // the original's own objects (single, in arrays, button listeners) point at their clones.
+        internal static GameObject Clone(GameObject source, Vector3? position, Quaternion? rotation, Transform parent = null)
         {
-            GameObject source = original as GameObject ?? (original as Component)?.gameObject;
-            if (source == null)
-            {
-                Object copy = original.ShallowCopy();
-                copy.name = original.name + "(Clone)";
-                return (T)copy;
-            }
             Dictionary<object, object> map = new Dictionary<object, object>(ReferenceEqualityComparer.Instance);
             List<Component> sourceComponents = new List<Component>();
             CloneTree(source.transform, null, map, sourceComponents);
@@ -331,7 +323,7 @@ namespace UnityEngine
                 root.transform.rotation = rotation.Value;
             }
             Wake(root.GetComponentsInChildren<Behaviour>());
-            return (T)map[original];
+            return root;
         }
 
         static void CloneTree(Transform t, Transform parent, Dictionary<object, object> map, List<Component> sourceComponents)
@@ -374,14 +366,6 @@ namespace UnityEngine
                 Array copy = (Array)array.Clone();
                 for (int i = 0; i < copy.Length; i++)
                     copy.SetValue(Remap(array.GetValue(i), map), i);
-                return copy;
-            }
-            Type type = value.GetType();
-            if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
-            {
-                IList copy = (IList)Activator.CreateInstance(type);
-                foreach (object item in (IList)value)
-                    copy.Add(Remap(item, map));
                 return copy;
             }
             return value;

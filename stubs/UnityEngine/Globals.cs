@@ -14,7 +14,6 @@ namespace UnityEngine
         public static float time => (float)now;
         public static float realtimeSinceStartup => (float)realNow;
         public static float deltaTime { get; private set; }
-        public static float unscaledDeltaTime { get; private set; }
         public static int frameCount { get; private set; }
         public static float timeScale { get; set; } = 1f;
         public static float fixedDeltaTime { get; set; } = 0.02f;
@@ -22,7 +21,6 @@ namespace UnityEngine
         internal static void Advance(float seconds)
         {
             frameCount++;
-            unscaledDeltaTime = seconds;
             deltaTime = seconds * timeScale;
             now += deltaTime;
             realNow += seconds;
@@ -31,7 +29,7 @@ namespace UnityEngine
         internal static void Reset()
         {
             now = realNow = 0.0;
-            deltaTime = unscaledDeltaTime = 0f;
+            deltaTime = 0f;
             frameCount = 0;
             timeScale = 1f;
             fixedDeltaTime = 0.02f;
@@ -40,7 +38,6 @@ namespace UnityEngine
 
     public enum KeyCode
     {
-        None,
         Escape
     }
 
@@ -48,15 +45,13 @@ namespace UnityEngine
     {
         Began,
         Moved,
-        Stationary,
-        Ended,
-        Canceled
+        Ended
     }
 
     public struct Touch
     {
-        public Vector2 position { get; set; }
-        public TouchPhase phase { get; set; }
+        public Vector2 position { get; }
+        public TouchPhase phase { get; }
     }
 
     public static class Input
@@ -83,8 +78,6 @@ namespace UnityEngine
             released |= !buttonHeld && hostHeld;
             hostHeld = buttonHeld;
         }
-
-        internal static void SetTouches(Touch[] current) => touches = current ?? new Touch[0];
 
         internal static void NextFrame()
         {

@@ -25,7 +25,6 @@ namespace UnityEngine
         public static implicit operator bool(Object o) => (object)o != null && !o.destroyed;
         public override bool Equals(object other) => other is Object o ? this == o : other == null && destroyed;
         public override int GetHashCode() => base.GetHashCode();
-        public override string ToString() => name + " (" + GetType().Name + ")";
 
         public static void Destroy(Object obj) => Destroy(obj, 0f);
 
@@ -35,9 +34,8 @@ namespace UnityEngine
                 EngineHost.ScheduleDestroy(obj, t);
         }
 
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object => EngineHost.Clone(original, position, rotation);
-        public static T Instantiate<T>(T original, Transform parent) where T : Object => EngineHost.Clone(original, null, null, parent);
-        internal Object ShallowCopy() => (Object)MemberwiseClone();
+        public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation) => EngineHost.Clone(original, position, rotation);
+        public static GameObject Instantiate(GameObject original, Transform parent) => EngineHost.Clone(original, null, null, parent);
     }
 
     public sealed class GameObject : Object
@@ -100,9 +98,8 @@ namespace UnityEngine
         public Component GetComponent(string type)
         {
             foreach (Component c in components)
-                for (Type t = c.GetType(); t != null && !c.destroyed; t = t.BaseType)
-                    if (t.Name == type)
-                        return c;
+                if (!c.destroyed && c.GetType().Name == type)
+                    return c;
             return null;
         }
 
@@ -162,7 +159,7 @@ namespace UnityEngine
         public Transform transform => gameObject.transform;
 
         public override string name { get => gameObject.name; set => gameObject.name = value; }
-        public string tag { get => gameObject.tag; set => gameObject.tag = value; }
+        public string tag => gameObject.tag;
 
         public T GetComponent<T>() => gameObject.GetComponent<T>();
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) => gameObject.GetComponentsInChildren<T>(includeInactive);
@@ -198,7 +195,7 @@ namespace UnityEngine
             Coroutine c = new Coroutine(this, routine);
             if (!gameObject.activeInHierarchy)
             {
-                Debug.Log("Coroutine couldn't be started because the game object '" + name + "' is inactive!");
+                Debug.Log(name + " is inactive: its coroutine was not started.");
                 c.done = true;
                 return c;
             }
@@ -212,7 +209,7 @@ namespace UnityEngine
             MethodInfo m = EngineHost.FindMethod(GetType(), methodName);
             if (m == null)
             {
-                Debug.Log("Coroutine '" + methodName + "' couldn't be started!");
+                Debug.Log(GetType().Name + " has no method " + methodName + ": no coroutine was started.");
                 return null;
             }
             return StartCoroutine((IEnumerator)m.Invoke(this, new object[m.GetParameters().Length]));

@@ -62,13 +62,7 @@ namespace UnityEngine
 
     public class Animation : Behaviour
     {
-        internal string played;
-
-        public bool Play(string animation)
-        {
-            played = animation;
-            return true;
-        }
+        public bool Play(string animation) => true;
     }
 
     public struct Keyframe

@@ -60,7 +60,7 @@ namespace UnityEngine
         static bool hostHeld, pressed, released, held, down, up;
 
         public static Vector3 mousePosition { get; private set; }
-        public static Touch[] touches { get; private set; } = new Touch[0];
+        public static Touch[] touches { get; } = new Touch[0];
         public static int touchCount => touches.Length;
 
         public static bool GetKeyDown(KeyCode key) => keysDown.Contains(key);
@@ -97,7 +97,6 @@ namespace UnityEngine
             keysUp.Clear();
             hostHeld = pressed = released = held = down = up = false;
             mousePosition = new Vector3();
-            touches = new Touch[0];
         }
     }
 

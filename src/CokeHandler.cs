@@ -159,12 +159,12 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 0)
         {
             PlayerPrefs.SetInt("Level1Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar") == 0 && PlayerPrefs.GetInt("Level1Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level1Star", 1);
                 PlayerPrefs.SetInt("GotThreeStar", 0);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar") == 0 && PlayerPrefs.GetInt("Level1Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level1Star", 2);
                 PlayerPrefs.SetInt("GotThreeStar", 0);
@@ -180,11 +180,11 @@ public class CokeHandler : MonoBehaviour
         {
             PlayerPrefs.SetInt("Level2Unlock", 1);
             Debug.Log("Not come");
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar1") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar1") == 0 && PlayerPrefs.GetInt("Level2Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level2Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar1") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar1") == 0 && PlayerPrefs.GetInt("Level2Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level2Star", 2);
             }
@@ -198,11 +198,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 2)
         {
             PlayerPrefs.SetInt("Level3Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar2") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar2") == 0 && PlayerPrefs.GetInt("Level3Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level3Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar2") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar2") == 0 && PlayerPrefs.GetInt("Level3Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level3Star", 2);
             }
@@ -216,11 +216,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 3)
         {
             PlayerPrefs.SetInt("Level4Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar3") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar3") == 0 && PlayerPrefs.GetInt("Level4Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level4Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar3") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar3") == 0 && PlayerPrefs.GetInt("Level4Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level4Star", 2);
             }
@@ -234,11 +234,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 4)
         {
             PlayerPrefs.SetInt("Level5Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar4") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar4") == 0 && PlayerPrefs.GetInt("Level5Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level5Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar4") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar4") == 0 && PlayerPrefs.GetInt("Level5Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level5Star", 2);
             }
@@ -251,11 +251,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 5)
         {
             PlayerPrefs.SetInt("Level6Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar5") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar5") == 0 && PlayerPrefs.GetInt("Level6Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level6Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar5") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar5") == 0 && PlayerPrefs.GetInt("Level6Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level6Star", 2);
             }
@@ -268,11 +268,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 6)
         {
             PlayerPrefs.SetInt("Level7Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar6") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar6") == 0 && PlayerPrefs.GetInt("Level7Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level7Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar6") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar6") == 0 && PlayerPrefs.GetInt("Level7Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level7Star", 2);
             }
@@ -285,11 +285,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 7)
         {
             PlayerPrefs.SetInt("Level8Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar7") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar7") == 0 && PlayerPrefs.GetInt("Level8Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level8Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar7") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar7") == 0 && PlayerPrefs.GetInt("Level8Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level8Star", 2);
             }
@@ -302,11 +302,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 8)
         {
             PlayerPrefs.SetInt("Level9Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar8") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar8") == 0 && PlayerPrefs.GetInt("Level9Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level9Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar8") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar8") == 0 && PlayerPrefs.GetInt("Level9Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level9Star", 2);
             }
@@ -319,11 +319,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 9)
         {
             PlayerPrefs.SetInt("Level10Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar9") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar9") == 0 && PlayerPrefs.GetInt("Level10Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level10Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar9") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar9") == 0 && PlayerPrefs.GetInt("Level10Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level10Star", 2);
             }
@@ -336,11 +336,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 10)
         {
             PlayerPrefs.SetInt("Level11Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar10") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar10") == 0 && PlayerPrefs.GetInt("Level11Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level11Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar10") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar10") == 0 && PlayerPrefs.GetInt("Level11Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level11Star", 2);
             }
@@ -353,11 +353,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 11)
         {
             PlayerPrefs.SetInt("Level12Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar11") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar11") == 0 && PlayerPrefs.GetInt("Level12Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level12Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar11") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar11") == 0 && PlayerPrefs.GetInt("Level12Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level12Star", 2);
             }
@@ -370,11 +370,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 12)
         {
             PlayerPrefs.SetInt("Level13Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar12") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar12") == 0 && PlayerPrefs.GetInt("Level13Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level13Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar12") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar12") == 0 && PlayerPrefs.GetInt("Level13Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level13Star", 2);
             }
@@ -387,11 +387,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 13)
         {
             PlayerPrefs.SetInt("Level14Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar13") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar13") == 0 && PlayerPrefs.GetInt("Level14Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level14Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar13") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar13") == 0 && PlayerPrefs.GetInt("Level14Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level14Star", 2);
             }
@@ -404,11 +404,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 14)
         {
             PlayerPrefs.SetInt("Level15Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar14") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar14") == 0 && PlayerPrefs.GetInt("Level15Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level15Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar14") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar14") == 0 && PlayerPrefs.GetInt("Level15Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level15Star", 2);
             }
@@ -421,11 +421,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 15)
         {
             PlayerPrefs.SetInt("Level16Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar15") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar15") == 0 && PlayerPrefs.GetInt("Level16Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level16Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar15") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar15") == 0 && PlayerPrefs.GetInt("Level16Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level16Star", 2);
             }
@@ -438,11 +438,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 16)
         {
             PlayerPrefs.SetInt("Level17Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar16") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar16") == 0 && PlayerPrefs.GetInt("Level17Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level17Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar16") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar16") == 0 && PlayerPrefs.GetInt("Level17Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level17Star", 2);
             }
@@ -455,11 +455,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 17)
         {
             PlayerPrefs.SetInt("Level18Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar17") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar17") == 0 && PlayerPrefs.GetInt("Level18Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level18Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar17") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar17") == 0 && PlayerPrefs.GetInt("Level18Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level18Star", 2);
             }
@@ -472,11 +472,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 18)
         {
             PlayerPrefs.SetInt("Level19Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar18") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar18") == 0 && PlayerPrefs.GetInt("Level19Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level19Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar18") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar18") == 0 && PlayerPrefs.GetInt("Level19Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level19Star", 2);
             }
@@ -489,11 +489,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 19)
         {
             PlayerPrefs.SetInt("Level20Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar19") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar19") == 0 && PlayerPrefs.GetInt("Level20Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level20Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar19") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar19") == 0 && PlayerPrefs.GetInt("Level20Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level20Star", 2);
             }
@@ -507,11 +507,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 20)
         {
             PlayerPrefs.SetInt("Level21Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar20") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar20") == 0 && PlayerPrefs.GetInt("Level21Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level21Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar20") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar20") == 0 && PlayerPrefs.GetInt("Level21Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level21Star", 2);
             }
@@ -525,11 +525,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 21)
         {
             PlayerPrefs.SetInt("Level22Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar21") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar21") == 0 && PlayerPrefs.GetInt("Level22Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level22Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar21") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar21") == 0 && PlayerPrefs.GetInt("Level22Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level22Star", 2);
             }
@@ -543,11 +543,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 22)
         {
             PlayerPrefs.SetInt("Level23Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar22") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar22") == 0 && PlayerPrefs.GetInt("Level23Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level23Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar22") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar22") == 0 && PlayerPrefs.GetInt("Level23Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level23Star", 2);
             }
@@ -561,11 +561,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 23)
         {
             PlayerPrefs.SetInt("Level24Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar23") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar23") == 0 && PlayerPrefs.GetInt("Level24Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level24Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar23") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar23") == 0 && PlayerPrefs.GetInt("Level24Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level24Star", 2);
             }
@@ -579,11 +579,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 24)
         {
             PlayerPrefs.SetInt("Level25Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar24") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar24") == 0 && PlayerPrefs.GetInt("Level25Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level25Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar24") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar24") == 0 && PlayerPrefs.GetInt("Level25Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level25Star", 2);
             }
@@ -597,11 +597,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 25)
         {
             PlayerPrefs.SetInt("Level26Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar25") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar25") == 0 && PlayerPrefs.GetInt("Level26Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level26Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar25") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar25") == 0 && PlayerPrefs.GetInt("Level26Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level26Star", 2);
             }
@@ -615,11 +615,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 26)
         {
             PlayerPrefs.SetInt("Level27Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar26") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar26") == 0 && PlayerPrefs.GetInt("Level27Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level27Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar26") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar26") == 0 && PlayerPrefs.GetInt("Level27Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level27Star", 2);
             }
@@ -633,11 +633,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 27)
         {
             PlayerPrefs.SetInt("Level28Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar27") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar27") == 0 && PlayerPrefs.GetInt("Level28Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level28Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar27") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar27") == 0 && PlayerPrefs.GetInt("Level28Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level28Star", 2);
             }
@@ -651,11 +651,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 28)
         {
             PlayerPrefs.SetInt("Level29Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar28") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar28") == 0 && PlayerPrefs.GetInt("Level29Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level29Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar28") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar28") == 0 && PlayerPrefs.GetInt("Level29Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level29Star", 2);
             }
@@ -669,11 +669,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 29)
         {
             PlayerPrefs.SetInt("Level30Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar29") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar29") == 0 && PlayerPrefs.GetInt("Level30Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level30Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar29") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar29") == 0 && PlayerPrefs.GetInt("Level30Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level30Star", 2);
             }
@@ -687,11 +687,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 30)
         {
             PlayerPrefs.SetInt("Level31Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar30") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar30") == 0 && PlayerPrefs.GetInt("Level31Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level31Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar30") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar30") == 0 && PlayerPrefs.GetInt("Level31Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level31Star", 2);
             }
@@ -705,11 +705,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 31)
         {
             PlayerPrefs.SetInt("Level32Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar31") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar31") == 0 && PlayerPrefs.GetInt("Level32Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level32Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar31") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar31") == 0 && PlayerPrefs.GetInt("Level32Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level32Star", 2);
             }
@@ -723,11 +723,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 32)
         {
             PlayerPrefs.SetInt("Level33Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar32") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar32") == 0 && PlayerPrefs.GetInt("Level33Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level33Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar32") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar32") == 0 && PlayerPrefs.GetInt("Level33Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level33Star", 2);
             }
@@ -741,11 +741,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 33)
         {
             PlayerPrefs.SetInt("Level34Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar33") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar33") == 0 && PlayerPrefs.GetInt("Level34Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level34Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar33") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar33") == 0 && PlayerPrefs.GetInt("Level34Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level34Star", 2);
             }
@@ -759,11 +759,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 34)
         {
             PlayerPrefs.SetInt("Level35Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar34") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar34") == 0 && PlayerPrefs.GetInt("Level35Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level35Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar34") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar34") == 0 && PlayerPrefs.GetInt("Level35Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level35Star", 2);
             }
@@ -777,11 +777,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 35)
         {
             PlayerPrefs.SetInt("Level36Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar35") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar35") == 0 && PlayerPrefs.GetInt("Level36Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level36Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar35") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar35") == 0 && PlayerPrefs.GetInt("Level36Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level36Star", 2);
             }
@@ -795,11 +795,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 36)
         {
             PlayerPrefs.SetInt("Level37Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar36") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar36") == 0 && PlayerPrefs.GetInt("Level37Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level37Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar36") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar36") == 0 && PlayerPrefs.GetInt("Level37Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level37Star", 2);
             }
@@ -813,11 +813,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 37)
         {
             PlayerPrefs.SetInt("Level38Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar37") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar37") == 0 && PlayerPrefs.GetInt("Level38Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level38Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar37") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar37") == 0 && PlayerPrefs.GetInt("Level38Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level38Star", 2);
             }
@@ -831,11 +831,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 38)
         {
             PlayerPrefs.SetInt("Level39Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar38") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar38") == 0 && PlayerPrefs.GetInt("Level39Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level39Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar38") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar38") == 0 && PlayerPrefs.GetInt("Level39Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level39Star", 2);
             }
@@ -849,11 +849,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 39)
         {
             PlayerPrefs.SetInt("Level40Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar39") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar39") == 0 && PlayerPrefs.GetInt("Level40Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level40Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar39") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar39") == 0 && PlayerPrefs.GetInt("Level40Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level40Star", 2);
             }
@@ -867,11 +867,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 40)
         {
             PlayerPrefs.SetInt("Level41Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar40") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar40") == 0 && PlayerPrefs.GetInt("Level41Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level41Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar40") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar40") == 0 && PlayerPrefs.GetInt("Level41Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level41Star", 2);
             }
@@ -885,11 +885,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 41)
         {
             PlayerPrefs.SetInt("Level42Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar41") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar41") == 0 && PlayerPrefs.GetInt("Level42Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level42Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar41") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar41") == 0 && PlayerPrefs.GetInt("Level42Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level42Star", 2);
             }
@@ -903,11 +903,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 42)
         {
             PlayerPrefs.SetInt("Level43Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar42") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar42") == 0 && PlayerPrefs.GetInt("Level43Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level43Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar42") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar42") == 0 && PlayerPrefs.GetInt("Level43Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level43Star", 2);
             }
@@ -921,11 +921,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 43)
         {
             PlayerPrefs.SetInt("Level44Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar43") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar43") == 0 && PlayerPrefs.GetInt("Level44Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level44Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar43") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar43") == 0 && PlayerPrefs.GetInt("Level44Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level44Star", 2);
             }
@@ -939,11 +939,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 44)
         {
             PlayerPrefs.SetInt("Level45Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar44") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar44") == 0 && PlayerPrefs.GetInt("Level45Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level45Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar44") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar44") == 0 && PlayerPrefs.GetInt("Level45Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level45Star", 2);
             }
@@ -957,11 +957,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 45)
         {
             PlayerPrefs.SetInt("Level46Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar45") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar45") == 0 && PlayerPrefs.GetInt("Level46Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level46Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar45") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar45") == 0 && PlayerPrefs.GetInt("Level46Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level46Star", 2);
             }
@@ -975,11 +975,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 46)
         {
             PlayerPrefs.SetInt("Level47Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar46") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar46") == 0 && PlayerPrefs.GetInt("Level47Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level47Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar46") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar46") == 0 && PlayerPrefs.GetInt("Level47Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level47Star", 2);
             }
@@ -993,11 +993,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 47)
         {
             PlayerPrefs.SetInt("Level48Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar47") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar47") == 0 && PlayerPrefs.GetInt("Level48Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level48Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar47") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar47") == 0 && PlayerPrefs.GetInt("Level48Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level48Star", 2);
             }
@@ -1011,11 +1011,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 48)
         {
             PlayerPrefs.SetInt("Level49Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar48") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar48") == 0 && PlayerPrefs.GetInt("Level49Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level49Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar48") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar48") == 0 && PlayerPrefs.GetInt("Level49Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level49Star", 2);
             }
@@ -1029,11 +1029,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 49)
         {
             PlayerPrefs.SetInt("Level50Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar49") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar49") == 0 && PlayerPrefs.GetInt("Level50Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level50Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar49") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar49") == 0 && PlayerPrefs.GetInt("Level50Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level50Star", 2);
             }
@@ -1046,11 +1046,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 50)
         {
             PlayerPrefs.SetInt("Level51Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar50") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar50") == 0 && PlayerPrefs.GetInt("Level51Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level51Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar50") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar50") == 0 && PlayerPrefs.GetInt("Level51Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level51Star", 2);
             }
@@ -1063,11 +1063,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 51)
         {
             PlayerPrefs.SetInt("Level52Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar51") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar51") == 0 && PlayerPrefs.GetInt("Level52Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level52Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar51") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar51") == 0 && PlayerPrefs.GetInt("Level52Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level52Star", 2);
             }
@@ -1080,11 +1080,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 52)
         {
             PlayerPrefs.SetInt("Level53Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar52") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar52") == 0 && PlayerPrefs.GetInt("Level53Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level53Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar52") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar52") == 0 && PlayerPrefs.GetInt("Level53Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level53Star", 2);
             }
@@ -1097,11 +1097,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 53)
         {
             PlayerPrefs.SetInt("Level54Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar53") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar53") == 0 && PlayerPrefs.GetInt("Level54Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level54Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar53") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar53") == 0 && PlayerPrefs.GetInt("Level54Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level54Star", 2);
             }
@@ -1114,11 +1114,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 54)
         {
             PlayerPrefs.SetInt("Level55Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar54") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar54") == 0 && PlayerPrefs.GetInt("Level55Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level55Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar54") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar54") == 0 && PlayerPrefs.GetInt("Level55Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level55Star", 2);
             }
@@ -1131,11 +1131,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 55)
         {
             PlayerPrefs.SetInt("Level56Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar55") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar55") == 0 && PlayerPrefs.GetInt("Level56Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level56Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar55") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar55") == 0 && PlayerPrefs.GetInt("Level56Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level56Star", 2);
             }
@@ -1148,11 +1148,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 56)
         {
             PlayerPrefs.SetInt("Level57Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar56") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar56") == 0 && PlayerPrefs.GetInt("Level57Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level57Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar56") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar56") == 0 && PlayerPrefs.GetInt("Level57Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level57Star", 2);
             }
@@ -1165,11 +1165,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 57)
         {
             PlayerPrefs.SetInt("Level58Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar57") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar57") == 0 && PlayerPrefs.GetInt("Level58Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level58Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar57") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar57") == 0 && PlayerPrefs.GetInt("Level58Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level58Star", 2);
             }
@@ -1182,11 +1182,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 58)
         {
             PlayerPrefs.SetInt("Level59Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar58") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar58") == 0 && PlayerPrefs.GetInt("Level59Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level59Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar58") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar58") == 0 && PlayerPrefs.GetInt("Level59Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level59Star", 2);
             }
@@ -1199,11 +1199,11 @@ public class CokeHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("Levels") == 59)
         {
             PlayerPrefs.SetInt("Level60Unlock", 1);
-            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar59") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 1 && PlayerPrefs.GetInt("GotThreeStar59") == 0 && PlayerPrefs.GetInt("Level60Star") < 1 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level60Star", 1);
             }
-            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar59") == 0 && !PauseScrManager.SkipButtonStatus)
+            if (PlayerPrefs.GetInt("Star") == 2 && PlayerPrefs.GetInt("GotThreeStar59") == 0 && PlayerPrefs.GetInt("Level60Star") < 2 && !PauseScrManager.SkipButtonStatus)
             {
                 PlayerPrefs.SetInt("Level60Star", 2);
             }

@@ -67,6 +67,7 @@ public class InfomationScreenScript : GUIItemsManager
 	
 	void OnEnable()
 	{
+		VideoStatus = false;
 		Delay();
 	}
 	

@@ -25,6 +25,7 @@ public class MoveAddScore : MonoBehaviour {
 
     void Delay()
     {
+        CancelInvoke("Delay");
         GameManager.instance._GlasDestroyed = false;
         MoveScoreTxt.SetActive(false);
     }

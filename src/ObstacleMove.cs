@@ -26,7 +26,7 @@ public class ObstacleMove : MonoBehaviour {
 		instance = this;
 	}
 
-	void Update () {
+	void FixedUpdate () {
 		if (emovetype == eMoveType.vertical) {
 			if (godirection == true) {
 				GetComponent<Rigidbody>().AddForce (Vector3.up * mfforcemultiplier, ForceMode.Impulse);

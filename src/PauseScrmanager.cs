@@ -148,6 +148,7 @@ public class PauseScrManager : GUIItemsManager
             if (GameManager.instance.TotalGameBall - GameManager.instance.NumberOFBalls == 2 || GameManager.instance.TotalGameBall - GameManager.instance.NumberOFBalls == 3 || GameManager.instance.TotalGameBall - GameManager.instance.NumberOFBalls == 4)
             {
                 PlayerPrefs.SetInt("Star", 3);
+                ThreeStarStatus = true;
                 SkipButtonStatus = false;
                 if (OneStar)
                 {
@@ -190,6 +191,7 @@ public class PauseScrManager : GUIItemsManager
             if (GameManager.instance.TotalGameBall - GameManager.instance.NumberOFBalls == 2 || GameManager.instance.TotalGameBall - GameManager.instance.NumberOFBalls == 3)
             {
                 PlayerPrefs.SetInt("Star", 3);
+                ThreeStarStatus = true;
                 SkipButtonStatus = false;
                 if (OneStar)
                 {
@@ -284,7 +286,7 @@ public class PauseScrManager : GUIItemsManager
 
         if (Input.GetKeyDown(KeyCode.Escape))
         {
-            ShowLevelNumber.instance.levelnumber.enabled = false;
+            ShowLevelNumber.instance.levelnumber.enabled = true;
             GameManager.instance.TutorialWaitTime = 0;
             Debug.Log("Resume");
             if (GameManager.instance._egameMode == eGameMode.TimeAttack)

@@ -23,7 +23,7 @@ public class TextureScrpt : MonoBehaviour
         tex.color = tmp;
     }
 
-    void OnGUI()
+    void Update()
     {
         if (isstop)
         {

@@ -242,6 +242,8 @@ public class JobTests : GameTest
         Assert.Equal("level  41", Text(Shown(), "ShowLevelNumber"));
         Play("click pause", "click Home", "click Level40");
         Assert.Equal("12", Text(Block(Shown(), "Informationpage"), "CoinTxt"));
+        Play("click PlayButton", "click pause", "click Home", "click Level40");
+        Assert.Equal("9", Text(Block(Shown(), "Informationpage"), "CoinTxt"));
         Play("click InfoBackButton");
         Assert.False(Has(Shown(), "Informationpage"));
         Assert.True(Has(Shown(), "LevelScreen"));

@@ -25,21 +25,22 @@ public class RuleTests : GameTest
     }
 
     [Theory]
-    [InlineData(0)]
-    [InlineData(1)]
-    public void ThreeStars_AreKeptWhenTheLevelIsReplayedWithFewer(int item)
+    [InlineData(0, 1, 3)]
+    [InlineData(1, 1, 3)]
+    [InlineData(0, 2, 2)]
+    public void BestStars_AreKeptWhenTheLevelIsReplayedWithFewer(int item, int throws, int stars)
     {
         Launch("Level1Unlock=1");
         PlayLevel(item);
-        Play(Throw);
+        Throws(throws);
         Play(KnockAll);
         Play("click Restart");
         Throws(3);
         Play(KnockAll);
         Assert.Equal(1, Stars(Block(Shown(), "LevelFinishScreen")));
-        Assert.Equal(3, PlayerPrefs.GetInt("Level" + (item + 1) + "Star"));
+        Assert.Equal(stars, PlayerPrefs.GetInt("Level" + (item + 1) + "Star"));
         Play("click Home");
-        Assert.Equal(3, Stars(Block(Shown(), "Level" + item)));
+        Assert.Equal(stars, Stars(Block(Shown(), "Level" + item)));
     }
 
     [Fact]

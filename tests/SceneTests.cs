@@ -70,7 +70,7 @@ public class SceneTests : GameTest
             platform._speedFactor = 1f;
             obstacle = Obj("Obstacle");
             obstacle.AddComponent<Rigidbody>();
-            obstacle.AddComponent<ObstacleMove>()._mfmaxHeight = 100f;
+            obstacle.AddComponent<ObstacleMove>()._mfmaxHeight = 1000f;
             GameObject pendulum = Obj("Pendulum");
             pendulum.transform.position = new Vector3(1f, 2f, 3f);
             support = Obj("PendulamSupportup");
@@ -100,6 +100,15 @@ public class SceneTests : GameTest
         Assert.InRange(random.transform.eulerAngles.y, 0f, 360f);
         Assert.Equal(0f, random.transform.eulerAngles.x, 3);
         Assert.Equal(270f, glass.transform.eulerAngles.y, 2);
+        Rigidbody body = obstacle.GetComponent<Rigidbody>();
+        float speed = body.velocity.y;
+        EngineHost.Run(1f);
+        float gained = body.velocity.y - speed;
+        for (int i = 0; i < 30; i++)
+        {
+            EngineHost.Frame(1f / 30f);
+        }
+        Assert.Equal(speed + 2f * gained, body.velocity.y, 1);
     }
 
     [Fact]

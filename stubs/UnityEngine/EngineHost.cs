@@ -100,6 +100,14 @@ namespace UnityEngine
                     Send(b, "Start");
                 }
             }
+            // FixedUpdate once for each fixedDeltaTime of game time, deltaTime being that step meanwhile.
+            float frameTime = Time.deltaTime;
+            Time.deltaTime = Time.fixedDeltaTime;
+            for (; Time.fixedNow + Time.fixedDeltaTime <= Time.now + Epsilon; Time.fixedNow += Time.fixedDeltaTime)
+                foreach (Behaviour b in Behaviours())
+                    if (b.started && b.enabled && Live(b))
+                        Send(b, "FixedUpdate");
+            Time.deltaTime = frameTime;
             foreach (Behaviour b in Behaviours())
                 if (b.started && b.enabled && Live(b))
                     Send(b, "Update");
@@ -253,6 +261,13 @@ namespace UnityEngine
                 Debug.Log(owner.GetType().Name + " has no method " + methodName + " without parameters: nothing was invoked.");
             else
                 invokes.Add(new Invocation { owner = owner, method = m, due = Time.now + time, repeat = repeatRate });
+        }
+
+        internal static void CancelInvoke(MonoBehaviour owner, string methodName)
+        {
+            foreach (Invocation i in invokes)
+                if (ReferenceEquals(i.owner, owner) && i.method.Name == methodName)
+                    i.done = true;
         }
 
         static void RunInvokes()

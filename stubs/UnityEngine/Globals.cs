@@ -9,11 +9,11 @@ namespace UnityEngine
 {
     public static class Time
     {
-        internal static double now, realNow;
+        internal static double now, realNow, fixedNow;
 
         public static float time => (float)now;
         public static float realtimeSinceStartup => (float)realNow;
-        public static float deltaTime { get; private set; }
+        public static float deltaTime { get; internal set; }
         public static int frameCount { get; private set; }
         public static float timeScale { get; set; } = 1f;
         public static float fixedDeltaTime { get; set; } = 0.02f;
@@ -28,7 +28,7 @@ namespace UnityEngine
 
         internal static void Reset()
         {
-            now = realNow = 0.0;
+            now = realNow = fixedNow = 0.0;
             deltaTime = 0f;
             frameCount = 0;
             timeScale = 1f;

@@ -217,6 +217,7 @@ namespace UnityEngine
 
         public void Invoke(string methodName, float time) => EngineHost.AddInvoke(this, methodName, time, -1f);
         public void InvokeRepeating(string methodName, float time, float repeatRate) => EngineHost.AddInvoke(this, methodName, time, repeatRate);
+        public void CancelInvoke(string methodName) => EngineHost.CancelInvoke(this, methodName);
     }
 
     public sealed class Coroutine

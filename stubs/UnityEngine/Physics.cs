@@ -14,7 +14,7 @@ namespace UnityEngine
         public Vector3 angularVelocity;
         public float drag;
 
-        // Mass 1: an impulse adds to the velocity as it is, a force over this frame's time.
+        // Mass 1: an impulse adds to the velocity as it is, a force over deltaTime (the frame's, or the fixed step's).
         public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force)
         {
             velocity += mode == ForceMode.Impulse ? force : force * Time.deltaTime;

@@ -18,7 +18,7 @@ public class CokeHandler : MonoBehaviour
         GameEventManager.ObjectDestroy += ObjectDestroy;
         GameEventManager.extraCansDestroy += extraCansDestroy;
 
-        levelManager2 = GameObject.Find("GameManager").GetComponent("LevelManager2") as LevelManager2;
+        levelManager2 = GameObject.Find("GameManager").GetComponent<LevelManager2>();
         levelManager2._numberOFCans++;
     }
 

@@ -102,7 +102,7 @@ public class GameManager : MonoBehaviour {
 		_ballgeneratiolnPos.y = mfballgenerationPosy;
 		_ballgeneratiolnPos.z = mfballgenerationPosz;
 		isIosDevice = Application.platform == RuntimePlatform.IPhonePlayer ? true : false;
-		levelManager2 = gameObject.GetComponent("LevelManager2") as LevelManager2;
+		levelManager2 = gameObject.GetComponent<LevelManager2>();
 		
 	}
 	

@@ -23,7 +23,7 @@ public class LevelSelectionManager : GUIItemsManager
 		instance = this;
 		
 		
-		levelManager2 = GameObject.Find("GameManager").GetComponent("LevelManager2") as LevelManager2;
+		levelManager2 = GameObject.Find("GameManager").GetComponent<LevelManager2>();
 
 		ShowLevelNumber.instance.levelnumber.enabled = false;
 

@@ -82,7 +82,7 @@ public class PauseScrManager : GUIItemsManager
         ExternalInterfaceHandler.Instance.ExternalBackGroundAds = eEXTERNAL_BackGround_FullAds.Activate;//Free Ads Activated.
         ExternalInterfaceHandler.Instance.SendRequest(eEXTERNAL_REQ_TYPE.Show_Banner_Top_Ads);       //External Banner Ads loads 
 
-        levelManager2 = GameObject.Find("GameManager").GetComponent("LevelManager2") as LevelManager2;
+        levelManager2 = GameObject.Find("GameManager").GetComponent<LevelManager2>();
     }
 
     public void Delay5()

@@ -5,6 +5,6 @@ public class LevelEditor : MonoBehaviour {
 	public GameObject _levelPref;
 	public GameObject _obstacles;
 	public float	_obstclSpeed;
-	public _obsMoveDir ObsMove;
+	public eMoveType ObsMove;
 	
 }

@@ -1,2 +1,0 @@
-// The obstacle's move direction is eMoveType (ObstacleMove.cs).
-global using _obsMoveDir = eMoveType;

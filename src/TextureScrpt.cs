@@ -11,8 +11,8 @@ public class TextureScrpt : MonoBehaviour
     Color tempcolortexture;
     float mfmaxheight = 0.5f;
     bool isstop = true;
-    float mfmultiplier1 = 0.15f;
-    float mfmultiplier2 = 0.39f;
+    float mfriseSpeed = 0.15f;
+    float mffadeSpeed = 0.39f;
 
     void Start()
     {
@@ -28,10 +28,10 @@ public class TextureScrpt : MonoBehaviour
         if (isstop)
         {
             Vector3 tmp = tex.transform.position;
-            tmp.y += mfmultiplier1 * Time.deltaTime;
+            tmp.y += mfriseSpeed * Time.deltaTime;
             tex.transform.position = tmp;
             tempcolortexture = tex.color;
-            tempcolortexture.a -= mfmultiplier2 * Time.deltaTime;
+            tempcolortexture.a -= mffadeSpeed * Time.deltaTime;
             tex.color = tempcolortexture;
 
             if (tex.transform.position.y >= mfmaxheight)

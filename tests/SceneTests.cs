@@ -2,7 +2,8 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 15 and 16: each group on a small scene of the behaviours' own objects.
+// The screens that no screen name reaches, and the scene behaviours: each group on a small scene
+// of their own objects.
 public class SceneTests : GameTest
 {
     [Fact]

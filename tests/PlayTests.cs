@@ -1,8 +1,8 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 1 to 14 of JOBS.md, played through the example's scene and commands.
-public class JobTests : GameTest
+// What the player does, played through the example's scene and commands.
+public class PlayTests : GameTest
 {
     [Fact]
     public void Launch_LoadingWaitsThreeSecondsThenMenuShowsTenCoinsAndSavedCoinsNextTime()

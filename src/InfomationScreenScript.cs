@@ -240,7 +240,7 @@ public class InfomationScreenScript : GUIItemsManager
 	public void VideoButtonClicked()
 	{
 
-		ExternalInterfaceHandler.Instance.SendRequest(eEXTERNAL_REQ_TYPE.Show_Video_Ads,"1" , new ExternalInterfaceHandler.ReceivedCallBack(UpdateRecievedStatus));
+		ExternalInterfaceHandler.Instance.SendRequest(eEXTERNAL_REQ_TYPE.Show_Video_Ads,"1" , UpdateRecievedStatus);
 		
 	}
 	

@@ -20,8 +20,8 @@ public class LevelManager2 : MonoBehaviour
     void Start()
     {
         instance = this;
-        GameEventManager.GameStart += new GameEventManager.GameEvent(GameStart);
-        GameEventManager.GameOver += new GameEventManager.GameEvent(GameOver);
+        GameEventManager.GameStart += GameStart;
+        GameEventManager.GameOver += GameOver;
     }
     void Update()
     {
@@ -92,8 +92,8 @@ public class LevelManager2 : MonoBehaviour
         _numberOFCans = 0;
         GameManager.instance.NumberOFBalls = 0;
         GameManager.instance.NumberOfDestroyedBall = 0;
-        GameEventManager.Pause += new GameEventManager.GameEvent(Pause);
-        GameEventManager.Resume += new GameEventManager.GameEvent(Resume);
+        GameEventManager.Pause += Pause;
+        GameEventManager.Resume += Resume;
     }
     void Pause()
     {

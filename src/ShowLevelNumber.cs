@@ -5,9 +5,6 @@ public class ShowLevelNumber : MonoBehaviour
     public Text levelnumber;
     public static ShowLevelNumber instance;
 
-    public ShowLevelNumber()
-    {
-    }
     // Start is called before the first frame update
     void Start()
     {

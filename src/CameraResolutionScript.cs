@@ -13,11 +13,11 @@ public class CameraResolutionScript : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		instance = this;
-		float a = Screen.width;
-		float b = Screen.height;
+		float width = Screen.width;
+		float height = Screen.height;
         // Portrait screens give values below 1. For example, 1080x1920 gives 0.5625 and takes the
         // 62 degree branch.
-        Reso = a / b;
+        Reso = width / height;
 		if ( Reso <=0.76f && Reso>=0.74f) // for ios devices
 		{
 			Debug.Log("ios device");
